@@ -22,7 +22,7 @@ namespace CALMEVAN
 			public int 岁数;
 			public Runtime天干 tg;
 			public Runtime地支 dz;
-			public 八字六神 六神;
+			public Persistence.Obj.enum八字六神 六神;
 		}
 
 		public Yun[] Fate;

@@ -229,4 +229,250 @@ namespace CALMEVAN.Persistence.Obj
         官鬼 = 3,
         父母 = 4,
     }
+
+    [Serializable]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://tempuri.org/CALMEVAN")]
+    public enum enum天干
+    {
+        癸 = 0,
+        甲 = 1,
+        乙 = 2,
+        丙 = 3,
+        丁 = 4,
+        戊 = 5,
+        己 = 6,
+        庚 = 7,
+        辛 = 8,
+        壬 = 9,
+    }
+
+    [Serializable]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://tempuri.org/CALMEVAN")]
+    public enum enum地支
+    {
+        亥 = 0,
+        子 = 1,
+        丑 = 2,
+        寅 = 3,
+        卯 = 4,
+        辰 = 5,
+        巳 = 6,
+        午 = 7,
+        未 = 8,
+        申 = 9,
+        酉 = 10,
+        戌 = 11,
+    }
+
+    [Serializable]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://tempuri.org/CALMEVAN")]
+    public enum enum甲子
+    {
+        癸亥 = 0,
+        甲子 = 1,
+        乙丑 = 2,
+        丙寅 = 3,
+        丁卯 = 4,
+        戊辰 = 5,
+        己巳 = 6,
+        庚午 = 7,
+        辛未 = 8,
+        壬申 = 9,
+        癸酉 = 10,
+        甲戌 = 11,
+        乙亥 = 12,
+        丙子 = 13,
+        丁丑 = 14,
+        戊寅 = 15,
+        己卯 = 16,
+        庚辰 = 17,
+        辛巳 = 18,
+        壬午 = 19,
+        癸未 = 20,
+        甲申 = 21,
+        乙酉 = 22,
+        丙戌 = 23,
+        丁亥 = 24,
+        戊子 = 25,
+        己丑 = 26,
+        庚寅 = 27,
+        辛卯 = 28,
+        壬辰 = 29,
+        癸巳 = 30,
+        甲午 = 31,
+        乙未 = 32,
+        丙申 = 33,
+        丁酉 = 34,
+        戊戌 = 35,
+        己亥 = 36,
+        庚子 = 37,
+        辛丑 = 38,
+        壬寅 = 39,
+        癸卯 = 40,
+        甲辰 = 41,
+        乙巳 = 42,
+        丙午 = 43,
+        丁未 = 44,
+        戊申 = 45,
+        己酉 = 46,
+        庚戌 = 47,
+        辛亥 = 48,
+        壬子 = 49,
+        癸丑 = 50,
+        甲寅 = 51,
+        乙卯 = 52,
+        丙辰 = 53,
+        丁巳 = 54,
+        戊午 = 55,
+        己未 = 56,
+        庚申 = 57,
+        辛酉 = 58,
+        壬戌 = 59,
+    }
+
+    [Serializable]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://tempuri.org/CALMEVAN")]
+    public enum enum节气
+    {
+        小寒 = 0,
+        大寒 = 1,
+        立春 = 2,
+        雨水 = 3,
+        惊蛰 = 4,
+        春分 = 5,
+        清明 = 6,
+        谷雨 = 7,
+        立夏 = 8,
+        小满 = 9,
+        芒种 = 10,
+        夏至 = 11,
+        小暑 = 12,
+        大暑 = 13,
+        立秋 = 14,
+        处暑 = 15,
+        白露 = 16,
+        秋分 = 17,
+        寒露 = 18,
+        霜降 = 19,
+        立冬 = 20,
+        小雪 = 21,
+        大雪 = 22,
+        冬至 = 23,
+    }
+
+    [Serializable]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://tempuri.org/CALMEVAN")]
+    public enum e五行生克关系
+    {
+        同 = 0,
+        比和 = 0,
+        被生 = 1,
+        被克 = 2,
+        克 = 3,
+        生 = 4,
+    }
+
+    [Serializable]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://tempuri.org/CALMEVAN")]
+    public enum e地支冲合关系
+    {
+        未知 = 0,
+        冲 = 1,
+        合 = 2,
+        刑 = 3,
+    }
+
+    [Serializable]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://tempuri.org/CALMEVAN")]
+    public enum e动化进退
+    {
+        未知 = 0,
+        进神 = 1,
+        退神 = 2,
+    }
+
+    [Serializable]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://tempuri.org/CALMEVAN")]
+    public enum e月建旺相
+    {
+        未知 = 0,
+        月破 = 1,
+        休囚 = 2,
+        余气 = 3,
+        相 = 4,
+        次旺 = 5,
+        旺 = 6,
+    }
+
+    [Serializable]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://tempuri.org/CALMEVAN")]
+    public enum e生旺库绝
+    {
+        未知 = 0,
+        长生 = 1,
+        旺 = 2,
+        墓 = 3,
+        绝 = 4,
+    }
+
+    [Serializable]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://tempuri.org/CALMEVAN")]
+    public enum e爻之旺相
+    {
+        旺 = 0,
+        平 = 1,
+        衰 = 2,
+    }
+
+    [Serializable]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://tempuri.org/CALMEVAN")]
+    public enum e有用无用
+    {
+        未知 = 0,
+        有用 = 1,
+        无用 = 2,
+    }
+
+    [Serializable]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://tempuri.org/CALMEVAN")]
+    public enum e起卦方法
+    {
+        摇卦 = 0,
+        时间 = 1,
+        测字 = 2,
+        数字 = 3,
+    }
+
+    [Serializable]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://tempuri.org/CALMEVAN")]
+    public enum 六爻规则
+    {
+        绝处逢生 = 0,
+        用神持世 = 1,
+        元神动而被合住 = 2,
+        元神动空化空 = 3,
+        忌神动而被合住 = 4,
+        忌神动空化空 = 5,
+        六合 = 6,
+        六合化六合 = 7,
+        六合化六冲 = 8,
+        六冲 = 9,
+        六冲化六合 = 10,
+        六冲化六冲 = 11,
+        化六合 = 12,
+        化六冲 = 13,
+    }
 }
