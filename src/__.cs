@@ -210,9 +210,9 @@ namespace CALMEVAN
         //求卦
         private void 摇卦(string Str摇卦结果)
         {
-            // Character i is line i from the bottom and maps to bit 2^i. Digits 0 and 2 set the
-            // bit in 本卦记录的ID; digits 0 and 3 set it in 变卦记录ID, which marks moving lines. For
-            // "032111" this gives 本 = 1 + 4 = 5 and 变 = 1 + 2 = 3.
+            // Character i is line i from the bottom and maps to bit 2^i. Digits 1 and 3 (the yang
+            // lines) set the bit in 本卦记录的ID; digits 0 and 3 set it in 变卦记录ID, which marks
+            // moving lines. For "032111" this gives 本 = 2 + 8 + 16 + 32 = 58 and 变 = 1 + 2 = 3.
             char[] ArrayGUAString = Str摇卦结果.ToCharArray();
 
             // More than six characters logs an error and returns without touching either ID.
@@ -234,21 +234,21 @@ namespace CALMEVAN
                     {
                         //老阴
                         case 0:
-                            this.Xml.文件.本卦记录的ID += (byte)Math.Pow(2, i);
                             this.Xml.文件.变卦记录ID += (byte)Math.Pow(2, i);
                             break;
 
                         //少阳
                         case 1:
+                            this.Xml.文件.本卦记录的ID += (byte)Math.Pow(2, i);
                             break;
 
                         //少阴
                         case 2:
-                            this.Xml.文件.本卦记录的ID += (byte)Math.Pow(2, i);
                             break;
 
                         //老阳
                         case 3:
+                            this.Xml.文件.本卦记录的ID += (byte)Math.Pow(2, i);
                             this.Xml.文件.变卦记录ID += (byte)Math.Pow(2, i);
                             break;
                         default:
