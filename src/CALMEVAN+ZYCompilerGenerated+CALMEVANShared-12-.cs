@@ -410,8 +410,7 @@ namespace CALMEVAN
 			地支[] 旬空 = zyDate.日.旬空;
 			foreach (地支 b in 旬空)
 			{
-				// This compares by reference, so only the same 地支 instance that 旬空 holds matches.
-				if ((object)b == (object)Xml)
+				if (b.枚举值 == Xml.枚举值)
 				{
 					result = true;
 				}
@@ -468,6 +467,8 @@ namespace CALMEVAN
 			// name.
 			Xml.干de枚举值 = CALMEVANShared.Str2Enum<enum天干>(Xml.枚举值.ToString().Substring(0, 1));
 			Xml.支de枚举值 = CALMEVANShared.Str2Enum<enum地支>(Xml.枚举值.ToString().Substring(1, 1));
+			// In 六爻 a month's or day's element is that of its branch.
+			Xml.五行属性de枚举值 = new Runtime地支(Xml.支de枚举值).Xml.五行属性de枚举值;
 			Xml.旬首de枚举值 = Rank(10);
 			// The two empty branches are the two branch indexes just before the 旬首's index.
 			Xml.旬空[0] = new Runtime地支((int)Xml.旬首de枚举值 - 2).Xml;
