@@ -132,9 +132,10 @@ namespace CALMEVAN
 		}
 		public static void NewbyNumber(int iUp, int iDown, out Gua64TiYong Gua)
 		{
-			// A remainder of 0 maps to 8, so the trigram id is always 1..8.
-			Persistence.Obj.enum八卦ID enum八卦ID = (Persistence.Obj.enum八卦ID)((iUp % 8 != 0) ? (iUp % 8) : 8);
-			Persistence.Obj.enum八卦ID enum八卦ID2 = (Persistence.Obj.enum八卦ID)((iDown % 8 != 0) ? (iDown % 8) : 8);
+			// A remainder of 0 maps to 8, so the number is a 先天数 1..8; its name carries it to the
+			// trigram.
+			Persistence.Obj.enum先天八卦 enum八卦ID = (Persistence.Obj.enum先天八卦)((iUp % 8 != 0) ? (iUp % 8) : 8);
+			Persistence.Obj.enum先天八卦 enum八卦ID2 = (Persistence.Obj.enum先天八卦)((iDown % 8 != 0) ? (iDown % 8) : 8);
 			CALMEVAN.Runtime八卦 runtime八卦 = new CALMEVAN.Runtime八卦(enum八卦ID.ToString());
 			CALMEVAN.Runtime八卦 runtime八卦2 = new CALMEVAN.Runtime八卦(enum八卦ID2.ToString());
 			int iID = (int)runtime八卦.Xml.枚举值 * 8 + (int)runtime八卦2.Xml.枚举值;

@@ -270,10 +270,13 @@ namespace CALMEVAN
             // 10 and 13 give 23 % 6 = 5, so 变卦记录ID is 16.
             this.Xml.文件.变卦记录ID = (byte)Math.Pow(2, tempRem - 1);
 
-            // Each number maps into 1..8, with multiples of 8 becoming 8, and the ID is upper × 8
-            // + lower, in the range 9..72. Inputs 10 and 13 give 2 × 8 + 5 = 21.
+            // Each number maps into 1..8, with multiples of 8 becoming 8, and is taken as a 先天数;
+            // the ID is upper × 8 + lower of the trigrams' enum八卦ID. Inputs 10 and 13 give 兑 and
+            // 巽, 3 × 8 + 6 = 30.
             上卦ID = 上卦ID % 8 == 0 ? 8 : 上卦ID % 8;
             下卦ID = 下卦ID % 8 == 0 ? 8 : 下卦ID % 8;
+            上卦ID = (int)new Runtime八卦(((Persistence.Obj.enum先天八卦)上卦ID).ToString()).Xml.枚举值;
+            下卦ID = (int)new Runtime八卦(((Persistence.Obj.enum先天八卦)下卦ID).ToString()).Xml.枚举值;
             this.Xml.文件.本卦记录的ID = (byte)(上卦ID * 8 + 下卦ID);
         }
 
@@ -286,10 +289,11 @@ namespace CALMEVAN
             int tempRem = (上卦数 + 下卦数) % 6 == 0 ? 6 : (上卦数 + 下卦数) % 6;
             this.Xml.文件.变卦记录ID = (byte)Math.Pow(2, tempRem - 1);
 
-            //求除八之余数
+            //求除八之余数, 按先天数取卦
             上卦数 = 上卦数 % 8 == 0 ? 8 : 上卦数 % 8;
             下卦数 = 下卦数 % 8 == 0 ? 8 : 下卦数 % 8;
-            int temp上卦 = 上卦数, temp下卦 = 下卦数;
+            int temp上卦 = (int)new Runtime八卦(((Persistence.Obj.enum先天八卦)上卦数).ToString()).Xml.枚举值;
+            int temp下卦 = (int)new Runtime八卦(((Persistence.Obj.enum先天八卦)下卦数).ToString()).Xml.枚举值;
             this.Xml.文件.本卦记录的ID = (byte)(temp上卦 * 8 + temp下卦);
         }
 
