@@ -184,7 +184,21 @@ namespace CALMEVAN
 		}
 		public static void NewbyDate(DateTime theDate, out Gua64TiYong Gua, out Gua64TiYong GuaHu, out Gua64TiYong GuaChanged)
 		{
-			Gua = (GuaHu = (GuaChanged = null));
+			// The upper number is the lunar year's branch (子1 … 亥12) plus the lunar month, a leap
+			// month counting as the month it repeats, plus the lunar day. The lower number adds the
+			// hour's branch, 子1 for 23:00–00:59 … 亥12.
+			System.Globalization.ChineseLunisolarCalendar calendar = new System.Globalization.ChineseLunisolarCalendar();
+			int month = calendar.GetMonth(theDate);
+			int leapMonth = calendar.GetLeapMonth(calendar.GetYear(theDate));
+			if (leapMonth > 0 && month >= leapMonth)
+			{
+				month--;
+			}
+			int iUp = calendar.GetTerrestrialBranch(calendar.GetSexagenaryYear(theDate)) + month + calendar.GetDayOfMonth(theDate);
+			int iDown = iUp + (theDate.Hour + 1) / 2 % 12 + 1;
+			NewbyNumber(iUp, iDown, out Gua);
+			GuaHu = Gua.Gua64Hu;
+			GuaChanged = Gua.Gua64Changed;
 		}
 	}
 }

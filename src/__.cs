@@ -329,8 +329,10 @@ namespace CALMEVAN
         //时间起卦
         private void 时间起卦(DateTime dtDate)
         {
-            this.Xml.文件.变卦记录ID = 0;
-            this.Xml.文件.本卦记录的ID = 0;
+            Gua64TiYong gua, guaHu, guaChanged;
+            Gua64TiYong.NewbyDate(dtDate, out gua, out guaHu, out guaChanged);
+            this.Xml.文件.本卦记录的ID = (byte)gua.Xml.枚举值;
+            this.Xml.文件.变卦记录ID = (byte)(gua.Xml.枚举值 ^ guaChanged.Xml.枚举值);
         }
 
         #endregion Private Methods
