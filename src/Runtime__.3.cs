@@ -40,10 +40,8 @@ namespace CALMEVAN
 			ini();
 		}
 
-        /// <summary>
-        /// The passed date is not used here; the base is built with its default constructor.
-        /// </summary>
         public 八字(ZYDateTime zydt, bool Male)
+            : base(zydt.Xml)
 		{
 			isMale = Male;
 			ini();
@@ -66,6 +64,22 @@ namespace CALMEVAN
 			Runtime甲子 monthZi = new Runtime甲子(Xml.月);
 			Runtime甲子 dayZi = new Runtime甲子(Xml.日);
 			Runtime甲子 hourZi = new Runtime甲子(Xml.时);
+			Runtime甲子[] pillars = { yearZi, monthZi, dayZi, hourZi };
+			AllTG = new Runtime天干[4];
+			AllDZ = new Runtime地支[4];
+			Roles = new string[4];
+			HiddenRoles = new string[4, 3];
+			for (int i = 0; i < 4; i++)
+			{
+				AllTG[i] = (i == 2) ? MyDay : new Runtime天干(pillars[i].Xml.干de枚举值);
+				AllDZ[i] = new Runtime地支(pillars[i].Xml.支de枚举值);
+				Roles[i] = (i == 2) ? Persistence.Obj.enum八字六神.日主.ToString() : MyDay.Role(AllTG[i]).ToString();
+				string hidden = AllDZ[i].Xml.地蔵天干;
+				for (int k = 0; k < hidden.Length; k++)
+				{
+					HiddenRoles[i, k] = MyDay.Role(new Runtime天干(hidden.Substring(k, 1))).ToString();
+				}
+			}
 		}
 	}
 }
