@@ -47,7 +47,17 @@ namespace CALMEVAN
 		}
 		public static bool Is刑(enum地支 地支1, enum地支 地支2)
 		{
-			return false;
+			// 子 and 卯 punish each other, 寅巳申 and 丑戌未 punish within their own group, and 辰午酉亥
+			// each punish themselves.
+			string 刑1 = 地支1.ToString();
+			string 刑2 = 地支2.ToString();
+			if (地支1 == 地支2)
+			{
+				return "辰午酉亥".Contains(刑1);
+			}
+			return (刑1 + 刑2 == "子卯" || 刑2 + 刑1 == "子卯")
+				|| ("寅巳申".Contains(刑1) && "寅巳申".Contains(刑2))
+				|| ("丑戌未".Contains(刑1) && "丑戌未".Contains(刑2));
 		}
 		public static e地支冲合关系 Check地支关系(enum地支 地支1, enum地支 地支2)
 		{
