@@ -484,8 +484,9 @@ namespace CALMEVAN
 			Xml.旬空[0] = new Runtime地支((int)Xml.旬首de枚举值 - 2).Xml;
 			Xml.旬空[1] = new Runtime地支((int)Xml.旬首de枚举值 - 1).Xml;
 			Xml.上元符头de枚举值 = Rank(15);
-			// Five-day blocks after the 上元符头 give 上元, 中元 and 下元 in turn.
-			switch (((int)Xml.枚举值 - (int)Xml.上元符头de枚举值) / 5)
+			// Five-day blocks after the 上元符头 give 上元, 中元 and 下元 in turn; as in Rank, 0 counts as
+			// the sixtieth.
+			switch ((mod((int)Xml.枚举值, 60) - (int)Xml.上元符头de枚举值) / 5)
 			{
 			case 0:
 				Xml.所属之元de枚举值 = enum元.上元;
