@@ -17,8 +17,8 @@ namespace CALMEVAN
         private static Regex XmlDecl = new Regex(@"\<\?xml\s+version[^\>]+\?\>\s+", RegexOptions.IgnoreCase);
 
         /// <summary>
-        /// Returns the inner markup of the first child of the input, so a lone CDATA section comes
-        /// back as its raw text. Returns an empty string when the input is not well-formed or has
+        /// Returns the inner markup of the first child of the input, or the raw text of a CDATA
+        /// section there, so a lone CDATA section comes back as its raw text. Returns an empty string when the input is not well-formed or has
         /// no child node.
         /// </summary>
         public static string RemoveCDATASection(string input)
@@ -35,7 +35,11 @@ namespace CALMEVAN
                 doc.XmlResolver = null;
                 doc.LoadXml(strXML);
                 XmlElement root = doc.DocumentElement;
-                if (root.FirstChild != null)
+                if (root.FirstChild is XmlCDataSection)
+                {
+                    rt = root.FirstChild.Value;
+                }
+                else if (root.FirstChild != null)
                 {
                     rt = root.FirstChild.InnerXml;
                 }
