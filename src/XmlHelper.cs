@@ -18,8 +18,8 @@ namespace CALMEVAN
 
         /// <summary>
         /// Returns the inner markup of the first child of the input, or the raw text of a CDATA
-        /// section there, so a lone CDATA section comes back as its raw text. Returns an empty string when the input is not well-formed or has
-        /// no child node.
+        /// section there, so a lone CDATA section comes back as its raw text. Returns an empty
+        /// string when the input is not well-formed or has no child node.
         /// </summary>
         public static string RemoveCDATASection(string input)
         {
