@@ -1,6 +1,7 @@
 using System;
 using Xunit;
 using CALMEVAN;
+using CALMEVAN.Persistence.Obj;
 
 namespace CALMEVAN.Tests
 {
@@ -11,6 +12,10 @@ namespace CALMEVAN.Tests
         {
             ZYDateTime dt = new ZYDateTime(new DateTime(2026, 12, 13, 17, 30, 0));
             Assert.Equal("丙午年庚子月辛酉日丁酉时", dt.Xml.Name);
+            Assert.Equal(enum节气.大雪, dt.Xml.本月的节气.枚举值);
+            // 辛酉 is in the 下元 of the block headed by 己酉, the 符头 of this 大雪.
+            Assert.Equal(enum节气.大雪, dt.Xml.所处节气.枚举值);
+            Assert.Equal(1, dt.Xml.所处之局);
         }
 
         [Fact]
