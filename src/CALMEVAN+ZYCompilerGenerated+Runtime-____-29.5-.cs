@@ -132,6 +132,10 @@ namespace CALMEVAN
 		}
 		public static void NewbyNumber(int iUp, int iDown, out Gua64TiYong Gua)
 		{
+			NewbyNumber(iUp, iDown, iUp + iDown, out Gua);
+		}
+		private static void NewbyNumber(int iUp, int iDown, int iYao, out Gua64TiYong Gua)
+		{
 			// A remainder of 0 maps to 8, so the number is a 先天数 1..8; its name carries it to the
 			// trigram.
 			Persistence.Obj.enum先天八卦 enum八卦ID = (Persistence.Obj.enum先天八卦)((iUp % 8 != 0) ? (iUp % 8) : 8);
@@ -140,9 +144,8 @@ namespace CALMEVAN
 			CALMEVAN.Runtime八卦 runtime八卦2 = new CALMEVAN.Runtime八卦(enum八卦ID2.ToString());
 			int iID = (int)runtime八卦.Xml.枚举值 * 8 + (int)runtime八卦2.Xml.枚举值;
 			Gua = new Gua64TiYong(iID);
-			// The moving line is 1..6. For example, 10 + 5 = 15 gives line 3, and a sum of 12
-			// gives 6.
-			Gua.ChangedYaoID = (((iUp + iDown) % 6 == 0) ? 6 : ((iUp + iDown) % 6));
+			// The moving line is 1..6. For example, 15 gives line 3, and 12 gives 6.
+			Gua.ChangedYaoID = ((iYao % 6 == 0) ? 6 : (iYao % 6));
 			int iID2 = ((iID << 1) & 0x38) | ((iID >> 1) & 7);
 			Gua.Gua64Hu = new Gua64TiYong(iID2);
 			// The changed hexagram flips only the moving line's bit.
@@ -186,7 +189,7 @@ namespace CALMEVAN
 		{
 			// The upper number is the lunar year's branch (子1 … 亥12) plus the lunar month, a leap
 			// month counting as the month it repeats, plus the lunar day. The lower number adds the
-			// hour's branch, 子1 for 23:00–00:59 … 亥12.
+			// hour's branch, 子1 for 23:00–00:59 … 亥12, and also gives the moving line.
 			System.Globalization.ChineseLunisolarCalendar calendar = new System.Globalization.ChineseLunisolarCalendar();
 			int month = calendar.GetMonth(theDate);
 			int leapMonth = calendar.GetLeapMonth(calendar.GetYear(theDate));
@@ -196,7 +199,7 @@ namespace CALMEVAN
 			}
 			int iUp = calendar.GetTerrestrialBranch(calendar.GetSexagenaryYear(theDate)) + month + calendar.GetDayOfMonth(theDate);
 			int iDown = iUp + (theDate.Hour + 1) / 2 % 12 + 1;
-			NewbyNumber(iUp, iDown, out Gua);
+			NewbyNumber(iUp, iDown, iDown, out Gua);
 			GuaHu = Gua.Gua64Hu;
 			GuaChanged = Gua.Gua64Changed;
 		}

@@ -54,26 +54,26 @@ namespace CALMEVAN.Tests
         public void NewbyDate_casts_by_lunar_year_branch_month_day_and_hour()
         {
             Gua64TiYong gua, hu, changed;
-            Gua64TiYong.NewbyDate(Day, out gua, out hu, out changed); // NewbyNumber(23, 33)
+            Gua64TiYong.NewbyDate(Day, out gua, out hu, out changed); // 23 and 33, moving line 33 mod 6
             Assert.Equal(enum六十四卦ID.山天大畜, gua.Xml.枚举值);
-            Assert.Equal(2, gua.ChangedYaoID);
+            Assert.Equal(3, gua.ChangedYaoID);
             Assert.Equal(enum六十四卦ID.雷泽归妹, hu.Xml.枚举值);
-            Assert.Equal(enum六十四卦ID.山火贲, changed.Xml.枚举值);
+            Assert.Equal(enum六十四卦ID.山泽损, changed.Xml.枚举值);
 
-            // 23:30 is the 子 hour, number 1: NewbyNumber(23, 24).
+            // 23:30 is the 子 hour, number 1: 23 and 24.
             Gua64TiYong.NewbyDate(new DateTime(2026, 12, 13, 23, 30, 0), out gua, out hu, out changed);
             Assert.Equal(enum六十四卦ID.山地剥, gua.Xml.枚举值);
-            Assert.Equal(5, gua.ChangedYaoID);
+            Assert.Equal(6, gua.ChangedYaoID);
         }
 
         [Fact]
         public void A_leap_month_counts_as_the_month_it_repeats()
         {
-            // 2025-08-01 is day 8 of the leap sixth month of 乙巳 (巳 6), 午 hour: NewbyNumber(20, 27).
+            // 2025-08-01 is day 8 of the leap sixth month of 乙巳 (巳 6), 午 hour: 20 and 27.
             Gua64TiYong gua, hu, changed;
             Gua64TiYong.NewbyDate(new DateTime(2025, 8, 1, 12, 0, 0), out gua, out hu, out changed);
             Assert.Equal(enum六十四卦ID.雷火丰, gua.Xml.枚举值);
-            Assert.Equal(5, gua.ChangedYaoID);
+            Assert.Equal(3, gua.ChangedYaoID);
         }
 
         static 起卦文件 Reading(e起卦方法 method, string cast)
@@ -90,7 +90,7 @@ namespace CALMEVAN.Tests
             Assert.Equal(16, byNumber.变卦记录ID);
             Assert.Equal("山地剥之艮为山", Reading(e起卦方法.数字, "7;8").卦名);
             Assert.Equal("山地剥之艮为山", Reading(e起卦方法.测字, "李明").卦名);
-            Assert.Equal("山天大畜之山火贲", Reading(e起卦方法.时间, "").卦名);
+            Assert.Equal("山天大畜之山泽损", Reading(e起卦方法.时间, "").卦名);
         }
 
         [Fact]
