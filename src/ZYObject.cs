@@ -112,9 +112,7 @@ namespace CALMEVAN
             {
                 return false;
             }
-            // Two distinct non-null objects always compare unequal here, even with the same ID;
-            // only the same reference is equal.
-            return false;
+            return zy1.ID == zy2.ID;
         }
         public static bool operator !=(ZYObject zy1, ZYObject zy2) //zy != null
         {

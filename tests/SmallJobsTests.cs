@@ -77,7 +77,7 @@ namespace CALMEVAN.Tests
             Assert.Equal(8, (a + 3).ID);
             Assert.Equal(4, (a - 1).ID);
             Assert.Equal(0, a - b);
-            Assert.False(a == b); // only the same reference is equal
+            Assert.True(a == b);
             Assert.True(a >= b);
             Assert.True(a < new ZYObject(6));
             Assert.False(a == none);
