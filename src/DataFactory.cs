@@ -36,6 +36,8 @@ namespace CALMEVAN
             Tables x = new CALMEVAN.Database.Tables();
             x.Version = 1.0M;
             x.LastUpdateDate = DateTime.Now;
+            x.VersionSpecified = true;
+            x.LastUpdateDateSpecified = true;
 
             #region 填充十天干
             x.天干Table = new 天干[10];

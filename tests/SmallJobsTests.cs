@@ -52,6 +52,7 @@ namespace CALMEVAN.Tests
                 Assert.Equal(new[] { enum天干.甲, enum天干.乙 }, Array.ConvertAll(tables.天干Table, t => t.枚举值));
                 Assert.Equal(enum节气.白露, tables.节气Table[0].枚举值);
                 Assert.Equal("A", tables.字库Table[0].字);
+                Assert.Equal(1.0M, tables.Version);
             }
             finally
             {
