@@ -285,16 +285,7 @@ namespace CALMEVAN
         /// </summary>
         private void 卦数起卦(int 上卦数, int 下卦数)
         {
-            //变爻数
-            int tempRem = (上卦数 + 下卦数) % 6 == 0 ? 6 : (上卦数 + 下卦数) % 6;
-            this.Xml.文件.变卦记录ID = (byte)Math.Pow(2, tempRem - 1);
-
-            //求除八之余数, 按先天数取卦
-            上卦数 = 上卦数 % 8 == 0 ? 8 : 上卦数 % 8;
-            下卦数 = 下卦数 % 8 == 0 ? 8 : 下卦数 % 8;
-            int temp上卦 = (int)new Runtime八卦(((Persistence.Obj.enum先天八卦)上卦数).ToString()).Xml.枚举值;
-            int temp下卦 = (int)new Runtime八卦(((Persistence.Obj.enum先天八卦)下卦数).ToString()).Xml.枚举值;
-            this.Xml.文件.本卦记录的ID = (byte)(temp上卦 * 8 + temp下卦);
+            this.数字起卦(上卦数, 下卦数);
         }
 
         //文字起卦
