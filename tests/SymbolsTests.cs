@@ -21,6 +21,10 @@ namespace CALMEVAN.Tests
             Assert.Equal(enum六十四卦ID.风火家人, gua.互卦de枚举值);
             Assert.Equal(enum六十四卦ID.天雷无妄, gua.变卦de枚举值);
             Assert.Equal(enum六十四卦by数.天水讼, gua.序号Number);
+            // 否 is the twelfth hexagram of the 周易, after 泰.
+            enum六十四卦by数 pi = new Runtime六十四卦(enum六十四卦ID.天地否, 0).Xml.序号Number;
+            Assert.Equal(enum六十四卦by数.天地否, pi);
+            Assert.Equal(12, (int)pi);
             Assert.Equal("乾上坎下", gua.卦象);
             Assert.Equal(new[] { true, true, false, false, false, false }, gua.爻s.Select(y => y.动否));
             Assert.Equal("初六", gua.爻s[0].爻辞);
