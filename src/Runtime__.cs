@@ -99,16 +99,17 @@ namespace CALMEVAN
 					Runtime节气 fm2 = new Runtime节气("芒种", Xml.节气日期.Year);  // this is because that dazue is in the case that there is no base on union date
 
 					// Enum subtraction compares term order; a gap under 5 means this term falls
-					// shortly after a marked snow or grain term, whose shift is carried over.
-					if (Xml.枚举值-fm1.Xml.枚举值 < 5 && fm1.Xml.is闰)
+					// shortly after a marked snow or grain term, whose shift is carried over. The
+					// previous year's snow term lies 24 terms earlier in that order.
+					if (Xml.枚举值 > fm1.Xml.枚举值 && Xml.枚举值-fm1.Xml.枚举值 < 5 && fm1.Xml.is闰)
 					{
 						Xml.节气上元符头de枚举值 = CALMEVANShared.ID2Enum<Persistence.Obj.enum甲子>((int)qw.Xml.上元符头de枚举值 + 15);
 					}
-					if (Xml.枚举值-fm0.Xml.枚举值 < 5 && fm0.Xml.is闰)
+					if (Xml.枚举值-fm0.Xml.枚举值 + 24 < 5 && fm0.Xml.is闰)
 					{
 						Xml.节气上元符头de枚举值 = CALMEVANShared.ID2Enum<Persistence.Obj.enum甲子>((int)qw.Xml.上元符头de枚举值 + 15);
 					}
-					if (Xml.枚举值-fm2.Xml.枚举值 < 5 && fm2.Xml.is闰)
+					if (Xml.枚举值 > fm2.Xml.枚举值 && Xml.枚举值-fm2.Xml.枚举值 < 5 && fm2.Xml.is闰)
 					{
 						Xml.节气上元符头de枚举值 = CALMEVANShared.ID2Enum<Persistence.Obj.enum甲子>((int)qw.Xml.上元符头de枚举值 + 15);
 					}

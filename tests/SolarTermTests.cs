@@ -45,6 +45,13 @@ namespace CALMEVAN.Tests
             Assert.Equal(enum甲子.甲午, daxue.节气上元符头de枚举值);
             Assert.True(daxue.is闰);
             Assert.Equal(enum甲子.己酉, daxue.闰节气上元符头de枚举值);
+
+            // Only the few terms after that leap 大雪 carry its shift: 冬至 2024 and 小寒 2025 do,
+            // 立春 2024, before it, and 秋分 2025, most of a year after it, keep their own 符头.
+            Assert.Equal(enum甲子.甲子, new Runtime节气("冬至", 2024).Xml.节气上元符头de枚举值);
+            Assert.Equal(enum甲子.己卯, new Runtime节气("小寒", 2025).Xml.节气上元符头de枚举值);
+            Assert.Equal(enum甲子.甲午, new Runtime节气("立春", 2024).Xml.节气上元符头de枚举值);
+            Assert.Equal(enum甲子.甲午, new Runtime节气("秋分", 2025).Xml.节气上元符头de枚举值);
         }
     }
 }
