@@ -372,8 +372,15 @@ namespace CALMEVAN
             // The file is written in the system default ANSI encoding, so characters outside that
             // code page, such as Chinese text, may not survive.
             XmlTextWriter writer = new XmlTextWriter(FileName, System.Text.Encoding.Default);
-            x.Serialize(writer, SerializableObject);
-            writer.Flush(); writer.Close();
+            try
+            {
+                x.Serialize(writer, SerializableObject);
+                writer.Flush();
+            }
+            finally
+            {
+                writer.Close();
+            }
         }
         public static T DeSerialize<T>(string xml)
             where T : class
