@@ -11,12 +11,12 @@ namespace CALMEVAN
 		public static e五行生克关系 Check五行生克(enum五行 wx1, enum五行 wx2)
 		{
 			// This is the difference of the two element indexes, folded into 0..4.
-			int num = (int)wx1 - (int)wx2;
-			if (num < 0)
+			int diff = (int)wx1 - (int)wx2;
+			if (diff < 0)
 			{
-				num += 5;
+				diff += 5;
 			}
-			return (e五行生克关系)num;
+			return (e五行生克关系)diff;
 		}
 		public static bool Is三合(enum地支 dz1, enum地支 dz2, enum地支 dz3)
 		{
@@ -24,26 +24,23 @@ namespace CALMEVAN
 			{
 				return false;
 			}
-			int divisor = (int)dz3 - (int)dz1;
-			int divisor2 = (int)dz3 - (int)dz2;
-			int divisor3 = (int)dz1 - (int)dz2;
+			int diff31 = (int)dz3 - (int)dz1;
+			int diff32 = (int)dz3 - (int)dz2;
+			int diff12 = (int)dz1 - (int)dz2;
 			// Three distinct branches qualify only when all pairwise index differences are
 			// multiples of 4.
-			return (int)(divisor % 4) == 0 && (int)(divisor2 % 4) == 0 && (int)(divisor3 % 4) == 0;
+			return diff31 % 4 == 0 && diff32 % 4 == 0 && diff12 % 4 == 0;
 		}
 		public static bool Is合(enum地支 地支1, enum地支 地支2)
 		{
-			int number = (int)地支1 + (int)地支2;
-			int num = number % 12;
 			// Two branches combine when their index sum leaves 3 modulo 12.
-			return num == 3;
+			return ((int)地支1 + (int)地支2) % 12 == 3;
 		}
 		public static bool Is冲(enum地支 地支1, enum地支 地支2)
 		{
 			// A clash needs indexes exactly six apart. No wrap is needed because the difference is
 			// at most 11.
-			int num = Math.Abs((int)地支1 - (int)地支2);
-			return num == 6;
+			return Math.Abs((int)地支1 - (int)地支2) == 6;
 		}
 		public static bool Is刑(enum地支 地支1, enum地支 地支2)
 		{
@@ -78,23 +75,23 @@ namespace CALMEVAN
 		}
 		public static e动化进退 Check进退(enum地支 e地支From, enum地支 e地支To)
 		{
-			地支 zhi = new Runtime地支(e地支From).Xml;
-			地支 zhi2 = new Runtime地支(e地支To).Xml;
+			地支 from = new Runtime地支(e地支From).Xml;
+			地支 to = new Runtime地支(e地支To).Xml;
 			e动化进退 result = e动化进退.未知;
-			if (zhi.五行属性de枚举值 == zhi2.五行属性de枚举值 && (object)zhi != (object)zhi2)
+			if (from.五行属性de枚举值 == to.五行属性de枚举值 && from != to)
 			{
 				// Branches of the same element are one index apart, except earth, where the step
 				// is 3.
-				int num = 1;
-				if (zhi.五行属性de枚举值 == enum五行.土)
+				int step = 1;
+				if (from.五行属性de枚举值 == enum五行.土)
 				{
-					num = 3;
+					step = 3;
 				}
-				if ((int)zhi2.枚举值 - (int)zhi.枚举值 == num)
+				if ((int)to.枚举值 - (int)from.枚举值 == step)
 				{
 					result = e动化进退.进神;
 				}
-				else if ((int)zhi2.枚举值 - (int)zhi.枚举值 == -1 * num)
+				else if ((int)to.枚举值 - (int)from.枚举值 == -1 * step)
 				{
 					result = e动化进退.退神;
 				}
@@ -103,43 +100,43 @@ namespace CALMEVAN
 		}
 		public static EnumType ID2Enum<EnumType>(int id)
 		{
-			int num = 0;
+			int 基数 = 0;
 			if (typeof(EnumType) == typeof(enum天干))
 			{
-				num = int.Parse(DefaultValues.天干基数);
+				基数 = int.Parse(DefaultValues.天干基数);
 			}
 			if (typeof(EnumType) == typeof(enum地支))
 			{
-				num = int.Parse(DefaultValues.地支基数);
+				基数 = int.Parse(DefaultValues.地支基数);
 			}
 			if (typeof(EnumType) == typeof(enum甲子))
 			{
-				num = int.Parse(DefaultValues.甲子基数);
+				基数 = int.Parse(DefaultValues.甲子基数);
 			}
 			if (typeof(EnumType) == typeof(enum五行))
 			{
-				num = int.Parse(DefaultValues.五行基数);
+				基数 = int.Parse(DefaultValues.五行基数);
 			}
 			if (typeof(EnumType) == typeof(enum八卦ID))
 			{
-				num = int.Parse(DefaultValues.八卦基数);
+				基数 = int.Parse(DefaultValues.八卦基数);
 			}
 			if (typeof(EnumType) == typeof(enum节气))
 			{
-				num = int.Parse(DefaultValues.节气基数);
+				基数 = int.Parse(DefaultValues.节气基数);
 			}
 			if (typeof(EnumType) == typeof(enum六十四卦ID))
 			{
-				num = int.Parse(DefaultValues.六十四卦基数);
+				基数 = int.Parse(DefaultValues.六十四卦基数);
 			}
 			// A negative id is raised by |id| times the base, which is a multiple of the base. The
 			// residue stays the same and becomes non-negative. For example, with base n, -2
 			// becomes 2n - 2.
 			if (id < 0)
 			{
-				id += Math.Abs(id) * num;
+				id += Math.Abs(id) * 基数;
 			}
-			id %= num;
+			id %= 基数;
 			// The enum is found by name via ID2Name, so ID2Name must handle every type listed
 			// above.
 			return (EnumType)Enum.Parse(typeof(EnumType), ID2Name(id, typeof(EnumType)));
@@ -223,64 +220,60 @@ namespace CALMEVAN
 		{
 			Runtime节气 runtime节气 = new Runtime节气(Xml.当前时间);
 			Xml.本月的节气 = runtime节气.Xml;
-			int num = Xml.当前时间.Year;
+			int year = Xml.当前时间.Year;
 			// The year changes at the solar term found from 8 February of the same year, not on 1
 			// January.
-			if (new Runtime节气(new DateTime(num, 2, 8)).Xml.节气日期 > Xml.当前时间)
+			if (new Runtime节气(new DateTime(year, 2, 8)).Xml.节气日期 > Xml.当前时间)
 			{
-				num--;
+				year--;
 			}
 			// This shifts the calendar year into a sixty-cycle index. Years before the offset are
 			// lifted by whole cycles of 60.
-			num -= 1983;
-			while (num < 0)
+			year -= 1983;
+			while (year < 0)
 			{
-				num += 60;
+				year += 60;
 			}
-			Xml.年 = new Runtime甲子(num).Xml;
-			int val = Xml.当前时间.Month;
+			Xml.年 = new Runtime甲子(year).Xml;
+			int month = Xml.当前时间.Month;
 			// Before this month's term date, the date still belongs to the previous month.
 			if (runtime节气.Xml.节气日期 > Xml.当前时间)
 			{
-				val--;
+				month--;
 			}
-			// num2 is the month branch index, and num3 is the month's position counted from the
-			// first month.
-			int num2 = (val - 1 + 2) % 12;
-			int num3 = ((num2 <= 2) ? (num2 + 10) : (num2 - 2));
-			Runtime甲子 runtime甲子 = new Runtime甲子(Xml.年);
+			// 月序 is the month's position counted from the first month.
+			int 月支ID = (month - 1 + 2) % 12;
+			int 月序 = ((月支ID <= 2) ? (月支ID + 10) : (月支ID - 2));
+			Runtime甲子 年甲子 = new Runtime甲子(Xml.年);
 			// The month's stem follows from the year's stem, stepping one per month.
-			int 甲子ID = 2 * (int)runtime甲子.Xml.干de枚举值 + 1 + (num3 - 1);
-			Xml.月 = new Runtime甲子(甲子ID, num2).Xml;
-			DateTime dateTime = new DateTime(1997, 3, 22, 0, 0, 0, 0);
+			int 月干ID = 2 * (int)年甲子.Xml.干de枚举值 + 1 + (月序 - 1);
+			Xml.月 = new Runtime甲子(月干ID, 月支ID).Xml;
+			DateTime baseDate = new DateTime(1997, 3, 22, 0, 0, 0, 0);
 			// The day cycle is days since the reference date, taken modulo 60. Adding 60000, a
 			// multiple of 60, keeps the residue for earlier dates.
-			TimeSpan timeSpan = Xml.当前时间.Date - dateTime;
-			int num4 = timeSpan.Days;
-			while (num4 < 0)
+			int days = (Xml.当前时间.Date - baseDate).Days;
+			while (days < 0)
 			{
-				num4 += 60000;
+				days += 60000;
 			}
-			int iID = num4 % 60;
-			Xml.日 = new Runtime甲子(iID).Xml;
-			Runtime甲子 runtime甲子2 = new Runtime甲子(Xml.日);
-			int hour = Xml.当前时间.Hour;
+			Xml.日 = new Runtime甲子(days % 60).Xml;
+			Runtime甲子 日甲子 = new Runtime甲子(Xml.日);
 			// Each branch covers two hours, with odd hours starting a new one. For example, hour 0
 			// gives 1, hour 1 gives 2, and hour 23 gives 13, which ID2Enum wraps.
-			int num5 = (hour + 1) / 2 + 1;
+			int 时支ID = (Xml.当前时间.Hour + 1) / 2 + 1;
 			// The hour's stem is derived from the day's stem, stepping once per hour branch.
-			int TimeZhiID = 2 * (int)runtime甲子2.Xml.干de枚举值 - 1 + (num5 - 1);
-			Xml.时 = new Runtime甲子(TimeZhiID, num5).Xml;
+			int 时干ID = 2 * (int)日甲子.Xml.干de枚举值 - 1 + (时支ID - 1);
+			Xml.时 = new Runtime甲子(时干ID, 时支ID).Xml;
 			Xml.Name = string.Format("{0}年{1}月{2}日{3}时", Xml.年.枚举值.ToString(), Xml.月.枚举值.ToString(), Xml.日.枚举值.ToString(), Xml.时.枚举值.ToString());
 			// This checks terms from one before to two after the current month's term. It keeps
 			// the first one whose 上元符头 matches the day's. If none match, 所处节气 and 所处之局 stay unset.
 			for (int i = -1; i <= 2; i++)
 			{
 				Runtime节气 runtime节气2 = new Runtime节气((int)Xml.本月的节气.枚举值 + i, Xml.当前时间.Year);
-				if (isFutouMatched(runtime甲子2, runtime节气2))
+				if (isFutouMatched(日甲子, runtime节气2))
 				{
 					Xml.所处节气 = runtime节气2.Xml;
-					switch (runtime甲子2.Xml.所属之元de枚举值)
+					switch (日甲子.Xml.所属之元de枚举值)
 					{
 					case enum元.上元:
 						Xml.所处之局 = runtime节气2.Xml.上元之局;
@@ -505,23 +498,20 @@ namespace CALMEVAN
 		/// </summary>
 		private enum甲子 Rank(int iDividby)
 		{
-			enum甲子 result;
 			if ((int)Xml.枚举值 % iDividby == 1)
 			{
-				result = Xml.枚举值;
-				return result;
+				return Xml.枚举值;
 			}
-			int num;
+			int block;
 			if ((int)Xml.枚举值 == 0)
 			{
-				num = 59 / iDividby;
+				block = 59 / iDividby;
 			}
 			else
 			{
-				num = ((int)Xml.枚举值 - 1) / iDividby;
+				block = ((int)Xml.枚举值 - 1) / iDividby;
 			}
-			result = CALMEVANShared.ID2Enum<enum甲子>(num * iDividby + 1);
-			return result;
+			return CALMEVANShared.ID2Enum<enum甲子>(block * iDividby + 1);
 		}
 	}
 }
