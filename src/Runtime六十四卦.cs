@@ -44,22 +44,22 @@ namespace CALMEVAN
 		{
 			base.ID = (byte)Xml.枚举值;
 			Xml.变卦de枚举值 = Get变卦枚举值(Xml.变卦记录ID);
-			int num = DataFactory.ZYDB.六十四卦Table[base.ID].世爻;
+			int 世爻 = DataFactory.ZYDB.六十四卦Table[base.ID].世爻;
 			// The 应 line sits three places from the 世 line, wrapping within 1..6. For example, 世
 			// line 5 gives mod(8, 6) = 2.
-			int num2 = mod(num + 3, 6);
+			int 应爻 = mod(世爻 + 3, 6);
 			// The upper trigram is the high three bits of the id and the lower trigram is the low
 			// three bits.
-			int id = (int)Xml.枚举值 / 8;
-			int id2 = (int)Xml.枚举值 % 8;
-			int id3 = DataFactory.ZYDB.六十四卦Table[base.ID].八卦卦宫;
+			int 上卦ID = (int)Xml.枚举值 / 8;
+			int 下卦ID = (int)Xml.枚举值 % 8;
+			int 卦宫ID = DataFactory.ZYDB.六十四卦Table[base.ID].八卦卦宫;
 			Xml.序号Number = (enum六十四卦by数)DataFactory.ZYDB.六十四卦Table[base.ID].周易序号;
 			Xml.卦象 = DataFactory.ZYDB.六十四卦Table[base.ID].卦象.Trim();
 			Xml.彖曰 = DataFactory.ZYDB.六十四卦Table[base.ID].彖曰.Trim();
 			Xml.象曰 = DataFactory.ZYDB.六十四卦Table[base.ID].象曰.Trim();
-			Xml.上卦 = new Runtime八卦(id).Xml;
-			Xml.下卦 = new Runtime八卦(id2).Xml;
-			Xml.八卦卦宫 = new Runtime八卦(id3).Xml;
+			Xml.上卦 = new Runtime八卦(上卦ID).Xml;
+			Xml.下卦 = new Runtime八卦(下卦ID).Xml;
+			Xml.八卦卦宫 = new Runtime八卦(卦宫ID).Xml;
 			Xml.五行属性de枚举值 = Xml.八卦卦宫.五行属性de枚举值;
 			// The nuclear hexagram takes bits 2–4 of the id into bits 3–5 and bits 1–3 into bits
 			// 0–2. For example, 45 (101101) gives 24 | 6 = 30.
@@ -67,28 +67,27 @@ namespace CALMEVAN
 			// A trigram id t times 9 equals t*8 + t, the hexagram with t doubled.
 			Xml.卦宫de枚举值 = CALMEVANShared.ID2Enum<enum六十四卦ID>((byte)Xml.八卦卦宫.枚举值 * 9);
 			Xml.爻s = new 爻[6];
-			int i;
-			for (i = 0; i < 6; i++)
+			for (int i = 0; i < 6; i++)
 			{
 				Xml.爻s[i] = Ini爻(i, Xml, Xml.五行属性de枚举值);
 			}
-			Xml.世爻 = Xml.爻s[num - 1];
-			Xml.应爻 = Xml.爻s[num2 - 1];
+			Xml.世爻 = Xml.爻s[世爻 - 1];
+			Xml.应爻 = Xml.爻s[应爻 - 1];
 			if (Xml.变卦记录ID == 0)
 			{
 				return;
 			}
 			// This is built with 变卦记录ID 0, so its AssignProperties returns early instead of
 			// building another changed hexagram.
-			六十四卦 本卦 = new Runtime六十四卦(Xml.变卦de枚举值, 0).Xml;
-			for (i = 0; i < Xml.爻s.Length; i++)
+			六十四卦 变卦 = new Runtime六十四卦(Xml.变卦de枚举值, 0).Xml;
+			for (int i = 0; i < Xml.爻s.Length; i++)
 			{
 				// A line moves when bit i differs between this hexagram and its changed hexagram.
-				Xml.爻s[i].动否 = ((((byte)Xml.枚举值 ^ (byte)Xml.变卦de枚举值) & (int)Math.Pow(2.0, (double)i)) != 0);
+				Xml.爻s[i].动否 = ((((byte)Xml.枚举值 ^ (byte)Xml.变卦de枚举值) & (int)Math.Pow(2.0, i)) != 0);
 				if (Xml.爻s[i].动否)
 				{
 					Xml.爻s[i].爻辞 = DataFactory.ZYDB.易经爻辞Table[base.ID].爻辞[i].Trim();
-					Xml.爻s[i].变爻 = Ini爻(i, 本卦, Xml.五行属性de枚举值);
+					Xml.爻s[i].变爻 = Ini爻(i, 变卦, Xml.五行属性de枚举值);
 				}
 			}
 		}
@@ -138,18 +137,17 @@ namespace CALMEVAN
 		{
 			// A remainder of 0 maps to 8, so the number is a 先天数 1..8; its name carries it to the
 			// trigram.
-			Persistence.Obj.enum先天八卦 enum八卦ID = (Persistence.Obj.enum先天八卦)((iUp % 8 != 0) ? (iUp % 8) : 8);
-			Persistence.Obj.enum先天八卦 enum八卦ID2 = (Persistence.Obj.enum先天八卦)((iDown % 8 != 0) ? (iDown % 8) : 8);
-			CALMEVAN.Runtime八卦 runtime八卦 = new CALMEVAN.Runtime八卦(enum八卦ID.ToString());
-			CALMEVAN.Runtime八卦 runtime八卦2 = new CALMEVAN.Runtime八卦(enum八卦ID2.ToString());
-			int iID = (int)runtime八卦.Xml.枚举值 * 8 + (int)runtime八卦2.Xml.枚举值;
-			Gua = new Gua64TiYong(iID);
+			enum先天八卦 上卦先天数 = (enum先天八卦)((iUp % 8 != 0) ? (iUp % 8) : 8);
+			enum先天八卦 下卦先天数 = (enum先天八卦)((iDown % 8 != 0) ? (iDown % 8) : 8);
+			Runtime八卦 上卦 = new Runtime八卦(上卦先天数.ToString());
+			Runtime八卦 下卦 = new Runtime八卦(下卦先天数.ToString());
+			int 卦ID = (int)上卦.Xml.枚举值 * 8 + (int)下卦.Xml.枚举值;
+			Gua = new Gua64TiYong(卦ID);
 			// The moving line is 1..6. For example, 15 gives line 3, and 12 gives 6.
 			Gua.ChangedYaoID = ((iYao % 6 == 0) ? 6 : (iYao % 6));
-			int iID2 = ((iID << 1) & 0x38) | ((iID >> 1) & 7);
-			Gua.Gua64Hu = new Gua64TiYong(iID2);
+			Gua.Gua64Hu = new Gua64TiYong(((卦ID << 1) & 0x38) | ((卦ID >> 1) & 7));
 			// The changed hexagram flips only the moving line's bit.
-			Gua.Gua64Changed = new Gua64TiYong(iID ^ (1 << (Gua.ChangedYaoID - 1)));
+			Gua.Gua64Changed = new Gua64TiYong(卦ID ^ (1 << (Gua.ChangedYaoID - 1)));
 			Gua.ChangedYaoMeaning = DataFactory.ZYDB.易经爻辞Table[(int)Gua.Xml.枚举值].爻辞[Gua.ChangedYaoID - 1].Trim();
 			Gua.gua8Elements = new Persistence.Obj.八卦[6];
 			// The order of the six trigrams depends on which half holds the moving line. The half
@@ -175,15 +173,12 @@ namespace CALMEVAN
 		}
 		public static void NewGbyString(string str, out Gua64TiYong Gua)
 		{
-			int length = str.Length;
 			// With an odd length, the first part is shorter. For example, 5 characters split into
 			// 2 and 3.
-			int num = ((length % 2 == 0) ? (length / 2) : ((length - 1) / 2));
-			string strName = str.Substring(0, num);
-			string strName2 = str.Substring(num);
-			class姓名 @class = new class姓名(strName);
-			class姓名 class2 = new class姓名(strName2);
-			NewbyNumber(@class.Strokes, class2.Strokes, out Gua);
+			int 前半长度 = ((str.Length % 2 == 0) ? (str.Length / 2) : ((str.Length - 1) / 2));
+			class姓名 前半 = new class姓名(str.Substring(0, 前半长度));
+			class姓名 后半 = new class姓名(str.Substring(前半长度));
+			NewbyNumber(前半.Strokes, 后半.Strokes, out Gua);
 		}
 		public static void NewbyDate(DateTime theDate, out Gua64TiYong Gua, out Gua64TiYong GuaHu, out Gua64TiYong GuaChanged)
 		{
