@@ -18,29 +18,29 @@ namespace CALMEVAN
         public Runtime八卦(int id)
             : this()
 		{
-			Xml.枚举值 = (Persistence.Obj.enum八卦ID)(CALMEVANShared.ID2Enum<Persistence.Obj.enum八卦ID>(id));;
+			Xml.枚举值 = CALMEVANShared.ID2Enum<Persistence.Obj.enum八卦ID>(id);
 			AssignProperties();
 		}
 
         public Runtime八卦(string strName)
             : this()
 		{
-			Xml.枚举值 = (Persistence.Obj.enum八卦ID)(CALMEVANShared.Str2Enum<Persistence.Obj.enum八卦ID>(strName));
+			Xml.枚举值 = CALMEVANShared.Str2Enum<Persistence.Obj.enum八卦ID>(strName);
 			AssignProperties();
 		}
-		public Runtime八卦(Persistence.Obj.enum八卦ID eTG):this()
+		public Runtime八卦(Persistence.Obj.enum八卦ID eBaGua):this()
 		{
-			Xml.枚举值 = eTG;
+			Xml.枚举值 = eBaGua;
 			AssignProperties();
 		}
 
         /// <summary>
         /// Takes the record as given and only sets ID; table values are not reloaded.
         /// </summary>
-        public Runtime八卦(Persistence.Obj.八卦 persistTianGan)
+        public Runtime八卦(Persistence.Obj.八卦 persistBaGua)
             : this()
 		{
-			Xml = persistTianGan;
+			Xml = persistBaGua;
 			ID = (byte)Xml.枚举值;
 		}
 		#endregion

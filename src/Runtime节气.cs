@@ -20,25 +20,23 @@ namespace CALMEVAN
         public Runtime节气(int id, int year)
             : this()
 		{
-			Xml.枚举值 = (Persistence.Obj.enum节气)(CALMEVANShared.ID2Enum<Persistence.Obj.enum节气>(id));
+			Xml.枚举值 = CALMEVANShared.ID2Enum<Persistence.Obj.enum节气>(id);
             AssignProperties(year);
 		}
 
         public Runtime节气(string strName, int year)
             : this()
 		{
-			Xml.枚举值 = (Persistence.Obj.enum节气)(CALMEVANShared.Str2Enum<Persistence.Obj.enum节气>(strName));
+			Xml.枚举值 = CALMEVANShared.Str2Enum<Persistence.Obj.enum节气>(strName);
             AssignProperties(year);
 		}
 
         public Runtime节气(DateTime dt)
             : this()
 		{
-			int year = dt.Year;
-			int Month = dt.Month;
-			Xml.枚举值 = GetCurrentMonthJQID(Month);
+			Xml.枚举值 = GetCurrentMonthJQID(dt.Month);
 
-            AssignProperties(year);
+            AssignProperties(dt.Year);
 		}
 
         public Runtime节气(Persistence.Obj.enum节气 enumjq, int year)
@@ -71,25 +69,24 @@ namespace CALMEVAN
 			    // Day differences are counted from this fixed reference date, so the day index is
 			    // relative to it.
 			    DateTime baseTime = new DateTime(1997,3,22); // tianchenjiaxv at 97/03/22
-				TimeSpan ts = Xml.节气日期.Date - baseTime;
-				int days = ts.Days;
+				int days = (Xml.节气日期.Date - baseTime).Days;
 				while ( days < 0) days = days+60000;
 				Xml.日甲子de枚举值 = CALMEVANShared.ID2Enum<Persistence.Obj.enum甲子>(days); 
 				
 				Xml.is闰 = false;
-				Runtime甲子 qw = new Runtime甲子(Xml.日甲子de枚举值);
+				Runtime甲子 日甲子 = new Runtime甲子(Xml.日甲子de枚举值);
 				// Days elapsed from the cycle's leading symbol to this term's day; the branches
 				// below depend on this gap.
-				int offset = (int)Xml.日甲子de枚举值 - (int)qw.Xml.上元符头de枚举值;
+				int offset = (int)Xml.日甲子de枚举值 - (int)日甲子.Xml.上元符头de枚举值;
 				// Gaps over 10 take the leading symbol 15 positions later and return early, so the
 				// snow and grain term checks below are skipped.
 				if (offset>10) 
 				{
 					// xiargnal,in the case like 天地交泰,the base year in two years period is the second one
-					Xml.节气上元符头de枚举值 = CALMEVANShared.ID2Enum<Persistence.Obj.enum甲子>((int)qw.Xml.上元符头de枚举值 + 15);
+					Xml.节气上元符头de枚举值 = CALMEVANShared.ID2Enum<Persistence.Obj.enum甲子>((int)日甲子.Xml.上元符头de枚举值 + 15);
 					return;
 				}
-				Xml.节气上元符头de枚举值 = qw.Xml.上元符头de枚举值;
+				Xml.节气上元符头de枚举值 = 日甲子.Xml.上元符头de枚举值;
 				// the only case is not accurate is the dazue of 辛未年年底甲子上元局
 				if( Xml.枚举值 != Persistence.Obj.enum节气.大雪  && Xml.枚举值 != Persistence.Obj.enum节气.芒种) 
 				{
@@ -103,22 +100,22 @@ namespace CALMEVAN
 					// previous year's snow term lies 24 terms earlier in that order.
 					if (Xml.枚举值 > fm1.Xml.枚举值 && Xml.枚举值-fm1.Xml.枚举值 < 5 && fm1.Xml.is闰)
 					{
-						Xml.节气上元符头de枚举值 = CALMEVANShared.ID2Enum<Persistence.Obj.enum甲子>((int)qw.Xml.上元符头de枚举值 + 15);
+						Xml.节气上元符头de枚举值 = CALMEVANShared.ID2Enum<Persistence.Obj.enum甲子>((int)日甲子.Xml.上元符头de枚举值 + 15);
 					}
 					if (Xml.枚举值-fm0.Xml.枚举值 + 24 < 5 && fm0.Xml.is闰)
 					{
-						Xml.节气上元符头de枚举值 = CALMEVANShared.ID2Enum<Persistence.Obj.enum甲子>((int)qw.Xml.上元符头de枚举值 + 15);
+						Xml.节气上元符头de枚举值 = CALMEVANShared.ID2Enum<Persistence.Obj.enum甲子>((int)日甲子.Xml.上元符头de枚举值 + 15);
 					}
 					if (Xml.枚举值 > fm2.Xml.枚举值 && Xml.枚举值-fm2.Xml.枚举值 < 5 && fm2.Xml.is闰)
 					{
-						Xml.节气上元符头de枚举值 = CALMEVANShared.ID2Enum<Persistence.Obj.enum甲子>((int)qw.Xml.上元符头de枚举值 + 15);
+						Xml.节气上元符头de枚举值 = CALMEVANShared.ID2Enum<Persistence.Obj.enum甲子>((int)日甲子.Xml.上元符头de枚举值 + 15);
 					}
 				}
 				else 
 					if( (offset == 10 || offset == 9) )
 					{
 						Xml.is闰 = true;
-						Xml.闰节气上元符头de枚举值 = CALMEVANShared.ID2Enum<Persistence.Obj.enum甲子>((int)qw.Xml.上元符头de枚举值 + 15);
+						Xml.闰节气上元符头de枚举值 = CALMEVANShared.ID2Enum<Persistence.Obj.enum甲子>((int)日甲子.Xml.上元符头de枚举值 + 15);
 					}
             }
         }
