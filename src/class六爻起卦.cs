@@ -60,7 +60,7 @@ namespace CALMEVAN
                         int nums1 = 0;
                         if (int.TryParse(nums[0], out nums0) && int.TryParse(nums[1], out nums1))
                         {
-                            this.卦数起卦(nums0,nums1);
+                            this.数字起卦(nums0,nums1);
                         }
                     }
                     break;
@@ -278,14 +278,6 @@ namespace CALMEVAN
             上卦ID = (int)new Runtime八卦(((Persistence.Obj.enum先天八卦)上卦ID).ToString()).Xml.枚举值;
             下卦ID = (int)new Runtime八卦(((Persistence.Obj.enum先天八卦)下卦ID).ToString()).Xml.枚举值;
             this.Xml.文件.本卦记录的ID = (byte)(上卦ID * 8 + 下卦ID);
-        }
-
-        /// <summary>
-        /// Same arithmetic as 数字起卦. The constructor's 数字 branch calls this one.
-        /// </summary>
-        private void 卦数起卦(int 上卦数, int 下卦数)
-        {
-            this.数字起卦(上卦数, 下卦数);
         }
 
         //文字起卦
@@ -665,14 +657,7 @@ namespace CALMEVAN
                         {
                             if (yao.爻之月建状态 == CALMEVAN.Persistence.Obj.e月建旺相.月破)
                             {
-                                if (yao.月建之生克 == CALMEVAN.Persistence.Obj.e五行生克关系.生)
-                                {
-                                    身有用否 = CALMEVAN.Persistence.Obj.e有用无用.无用;
-                                }
-                                else
-                                {
-                                    身有用否 = CALMEVAN.Persistence.Obj.e有用无用.无用;
-                                }
+                                身有用否 = CALMEVAN.Persistence.Obj.e有用无用.无用;
                             }
                         }
                     }
