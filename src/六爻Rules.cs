@@ -38,14 +38,14 @@ namespace CALMEVAN
 		private void CheckRules()
 		{
 			//////////////// 绝处逢生 Start //////////////
-			if(Convert.ToInt16(gua.用神.爻之月建状态) <= Convert.ToInt16(Persistence.Obj.e月建旺相.休囚) && gua.用神.日建之生克 == Persistence.Obj.e五行生克关系.被生  )
+			if(gua.用神.爻之月建状态 <= Persistence.Obj.e月建旺相.休囚 && gua.用神.日建之生克 == Persistence.Obj.e五行生克关系.被生  )
 			{
 				metRules.Add(Persistence.Obj.六爻规则.绝处逢生);
 			}
 			//////////////// 绝处逢生 End //////////////
 
 			//////////////// 用神持世 Start //////////////
-			if( (object) gua.用神 == (object) gua.六爻s[gua.世爻])
+			if( gua.用神 == gua.六爻s[gua.世爻])
 			{	
 				metRules.Add(Persistence.Obj.六爻规则.用神持世);
 			}
