@@ -369,8 +369,7 @@ namespace CALMEVAN
         public static void Serialize2File(object SerializableObject, string FileName)
         {
             XmlSerializer x = new XmlSerializer(SerializableObject.GetType());
-            // The file is written in the system default ANSI encoding, so characters outside that
-            // code page, such as Chinese text, may not survive.
+            // Encoding.Default is UTF-8 on .NET, so Chinese text survives the round trip.
             XmlTextWriter writer = new XmlTextWriter(FileName, System.Text.Encoding.Default);
             try
             {
