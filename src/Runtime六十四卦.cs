@@ -145,7 +145,7 @@ namespace CALMEVAN
 			Gua = new Gua64TiYong(卦ID);
 			// The moving line is 1..6. For example, 15 gives line 3, and 12 gives 6.
 			Gua.ChangedYaoID = ((iYao % 6 == 0) ? 6 : (iYao % 6));
-			Gua.Gua64Hu = new Gua64TiYong(((卦ID << 1) & 0x38) | ((卦ID >> 1) & 7));
+			Gua.Gua64Hu = new Gua64TiYong((int)Gua.Xml.互卦de枚举值);
 			// The changed hexagram flips only the moving line's bit.
 			Gua.Gua64Changed = new Gua64TiYong(卦ID ^ (1 << (Gua.ChangedYaoID - 1)));
 			Gua.ChangedYaoMeaning = DataFactory.ZYDB.易经爻辞Table[(int)Gua.Xml.枚举值].爻辞[Gua.ChangedYaoID - 1].Trim();
